@@ -10,7 +10,6 @@ public class gam_gettotalsessionsbydayproc : GXProcedure
    private int AV15i ;
    private DateTime AV10From ;
    private DateTime AV11To ;
-   private DateTime GXt_dtime1 ;
    private DateTime AV12Date ;
    private GXBaseCollection<SdtGAM_GetTotalSessionsByDaySDT_Item> aP2_Sessions ;
    private GXBaseCollection<SdtGAM_GetTotalSessionsByDaySDT_Item> AV9Sessions ;
@@ -84,10 +83,8 @@ public class gam_gettotalsessionsbydayproc : GXProcedure
       AV15i = 1 ;
       while ( AV15i <= DateTimeUtil.DDiff( DateTimeUtil.ResetTime( AV11To), DateTimeUtil.ResetTime( AV10From)) + 1 )
       {
-         GXt_dtime1 = DateTimeUtil.ResetTime( AV12Date);
-         AV8GAMSessionLogsCountFilter.gxTpr_Datefrom = GXt_dtime1;
-         GXt_dtime1 = DateTimeUtil.ResetTime( DateTimeUtil.DAdd( AV12Date, 1));
-         AV8GAMSessionLogsCountFilter.gxTpr_Dateto = GXt_dtime1;
+         AV8GAMSessionLogsCountFilter.gxTpr_Datefrom = DateTimeUtil.ResetTime( AV12Date);
+         AV8GAMSessionLogsCountFilter.gxTpr_Dateto = DateTimeUtil.ResetTime( DateTimeUtil.DAdd( AV12Date, 1));
          AV14SessionsItem = new SdtGAM_GetTotalSessionsByDaySDT_Item(context);
          AV14SessionsItem.gxTpr_Date = AV12Date;
          AV14SessionsItem.gxTpr_Sessions = (long)(new GeneXus.Programs.genexussecurity.SdtGAMRepository(context).getsessionlogscount(AV8GAMSessionLogsCountFilter));
@@ -117,7 +114,6 @@ public class gam_gettotalsessionsbydayproc : GXProcedure
       AV9Sessions = new GXBaseCollection<SdtGAM_GetTotalSessionsByDaySDT_Item>( context, "Item", "GAMExample");
       AV12Date = DateTime.MinValue;
       AV8GAMSessionLogsCountFilter = new GeneXus.Programs.genexussecurity.SdtGAMSessionLogsCountFilter(context);
-      GXt_dtime1 = (DateTime)(DateTime.MinValue);
       AV14SessionsItem = new SdtGAM_GetTotalSessionsByDaySDT_Item(context);
       context.Gx_err = 0;
    }
