@@ -87,10 +87,10 @@ public class gam_gettotalsessionsbydayproc : GXProcedure
          AV8GAMSessionLogsCountFilter.gxTpr_Dateto = DateTimeUtil.ResetTime( DateTimeUtil.DAdd( AV12Date, 1));
          AV14SessionsItem = new SdtGAM_GetTotalSessionsByDaySDT_Item(context);
          AV14SessionsItem.gxTpr_Date = AV12Date;
-         AV14SessionsItem.gxTpr_Sessions = (long)(new GeneXus.Programs.genexussecurity.SdtGAMRepository(context).getsessionlogscount(AV8GAMSessionLogsCountFilter));
+         AV14SessionsItem.gxTpr_Sessions = new GeneXus.Programs.genexussecurity.SdtGAMRepository(context).getsessionlogscount(AV8GAMSessionLogsCountFilter);
          AV9Sessions.Add(AV14SessionsItem, 0);
          AV12Date = DateTimeUtil.DAdd( AV12Date, 1);
-         AV15i = (int)(AV15i+1);
+         AV15i = AV15i+1;
       }
       cleanup();
    }
